@@ -30,10 +30,13 @@ namespace MasterPages
 
 	// Inherit from the MyContent class which holds the abstract method.
 	public class Default : MyContent {
+		protected Label Label1;
+
 		protected void Page_Load(object sender, EventArgs e) {}
 
 		// Override the MyContent's abstract Search method.
 		public override void Search(String text) {
+			Label1.Text = text;
 		}
 	}
 }

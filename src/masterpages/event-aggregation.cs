@@ -32,6 +32,8 @@ namespace MasterPages
 
 	// We can now subscribe to the event.
 	public class WebForm1 : System.Web.UI.Page {
+		protected Label Label1;
+
 		// First we must cast the master page because it is of MasterPage
 		// type.
 		public Site2 Master {
@@ -43,6 +45,9 @@ namespace MasterPages
 			Master.Search += this.HandleSearch;
 		}
 
-		protected void HandleSearch(Object sender, EventArgs e) { }
+		// The master hands on its TextBox as the sender.
+		protected void HandleSearch(Object sender, EventArgs e) {
+			Label1.Text = ((TextBox)sender).Text;
+		}
 	}
 }
