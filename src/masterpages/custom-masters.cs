@@ -22,7 +22,7 @@ namespace MasterPages
 			
 			// If the page didn't inherit from MyContent we won't be able to
 			// cast it and pass.
-			if (this.Page as MyContent == null) return;
+			if (page == null) return;
 
 			page.Search(TextBox1.Text);
 		}
